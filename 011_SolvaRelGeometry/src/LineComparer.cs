@@ -15,9 +15,9 @@ namespace SolvaRel.Geometry
         {
             try
             {
-                // Hash is built from both end points' string forms in order, so equal lines must
-                // have identically formatted end points in the same order to share a hash.
-                return (CurveUtils.GetEndPoint(obj, 0).ToString() + CurveUtils.GetEndPoint(obj, 1).ToString()).GetHashCode();
+                // Hash is built from both end points' string forms in either order, so reversed
+                // lines, which AreLinesEqual takes as equal, share a hash.
+                return CurveUtils.GetEndPoint(obj, 0).ToString().GetHashCode() ^ CurveUtils.GetEndPoint(obj, 1).ToString().GetHashCode();
             }
             catch
             { 

@@ -1,0 +1,6 @@
+namespace SolvaRel.Common.ValueProviders.Interfaces;
+
+public interface IValueProvider<TIn, TOut>
+{
+    TOut Provide(TIn value);
+}

@@ -1,0 +1,6 @@
+namespace SolvaRel.BimCore.Enums;
+
+public enum ParameterSource
+{
+    SortMarkNumber,
+}

@@ -1,0 +1,10 @@
+using SolvaRel.GeometryAnalyzer.Models;
+
+namespace SolvaRel.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces;
+
+public interface ICutsPrecollector {
+    List<CutInfo> CollectPossibleCuts(IParsedElement parsedElement, List<FaceInfo> allFacesCur);
+}
+
+public interface IParsedElement {
+}

@@ -1,0 +1,7 @@
+namespace SolvaRel.GeometryAnalyzer.Models;
+
+public class CutInfo {
+}
+
+public class FaceInfo {
+}

@@ -1,5 +1,4 @@
 using SolvaRel.HelpWindow.ToolTipModlessWindow;
-using SolvaRel.TreeListViewControl.TreeListViewCustom;
 using SolvaRel.Wpf.Common;
 using SolvaRel.Wpf.Controls;
 using SolvaRel.Wpf.Extensions;

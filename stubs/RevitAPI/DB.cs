@@ -85,6 +85,15 @@ namespace Autodesk.Revit.DB
         public bool Set(double value) => SetValue(StorageType.Double, value);
         public bool Set(ElementId value) => SetValue(StorageType.ElementId, value);
 
+        public bool SetValueString(string text)
+        {
+            if (StorageType == StorageType.Integer)
+                return int.TryParse(text, out int i) && Set(i);
+            if (StorageType == StorageType.Double)
+                return double.TryParse(text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out double d) && Set(d);
+            return false;
+        }
+
         private bool SetValue(StorageType storageType, object value)
         {
             if (IsReadOnly)
@@ -140,7 +149,7 @@ namespace Autodesk.Revit.DB
 
     public class FamilySymbol : ElementType
     {
-        public FamilySymbol(Family family, string name) : base(family.Document, name, family.Category) { Family = family; }
+        public FamilySymbol(Family family, string name, Category category) : base(family.Document, name, category) { Family = family; }
         public Family Family { get; }
         public string FamilyName => Family.Name;
     }
@@ -186,7 +195,7 @@ namespace Autodesk.Revit.DB
                 return false;
             ChangeByAdding();
             family = new Family(this, name, null);
-            new FamilySymbol(family, name);
+            new FamilySymbol(family, name, new Category(new ElementId(-2000151), "Generic Models"));
             return true;
         }
 

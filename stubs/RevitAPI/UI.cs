@@ -42,7 +42,6 @@ namespace Autodesk.Revit.UI
     public interface IExternalEventHandler
     {
         void Execute(UIApplication app);
-        string GetName();
     }
 
     // Revit runs a raised event when it is idle; the stand-in runs it at once.

@@ -75,7 +75,7 @@ namespace SolvaRel.Tests
         public void RadiatorAndSortMarkItemsFormatTheirValues()
         {
             var doc = new Document();
-            var symbol = new FamilySymbol(new Family(doc, "Radiator", null), "600");
+            var symbol = new FamilySymbol(new Family(doc, "Radiator", null), "600", null);
             Assert.Equal($"symbolId={symbol.Id};Power=1500;Length=600", new RadiatorSymbolInfo(symbol, 1500, 600).ToString());
             Assert.Equal("CurrentMark : A1, New Mark : , Sort Mark Id : 3, Last Sort Mark Id : , Calculated Index : , Last Calculated Index : ",
                 new SortMarkViewItem { CurrentMark = "A1", SortMarkId = "3" }.ToString());
@@ -86,7 +86,7 @@ namespace SolvaRel.Tests
         {
             var doc = new Document();
             var family = new Family(doc, "Door", null);
-            var symbol = new FamilySymbol(family, "900");
+            var symbol = new FamilySymbol(family, "900", null);
             var instance = new FamilyInstance(symbol, new XYZ(0, 0, 0), null);
             Assert.Equal(new Element[] { symbol }, new ElementsProviderOfType(typeof(FamilySymbol)).Provide(doc));
             Assert.Equal(new Element[] { instance }, new ElementsProviderOfType(typeof(FamilyInstance)).Provide(doc));

@@ -18,7 +18,6 @@ using SolvaRel.Revit.Extentions.Common.Controls;
 using SolvaRel.Revit.Extentions.Common.Controls.Modify2MenuCommands;
 using SolvaRel.Revit.Extentions.Utilities;
 
-using SolvaRel.Revit.MenuBuilder.RibbonAndContextMenuBuilder;
 
 using SolvaRel.Utilities;
 using SolvaRel.Utilities.Extensions;

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using AcG1Extensions;
-using SolvaRel.ClassificationObjectsTable;
 using SolvaRel.ElementUtils;
 using SolvaRel.ElementExtentions;
 using SolvaRel.Revit.Extentions;
@@ -13,9 +11,7 @@ using SolvaRel.Revit.Extentions.BIDGUI.Utils;
 using SolvaRel.Revit.Extentions.BIDGUI.Forms;
 using SolvaRel.Revit.Extentions.VB.InsertElements;
 using SolvaRel.Revit.Extentions.Utilities;
-using SolvaRel.Revit.MenuBuilder.RibbonAndContextMenuBuilder;
 using SolvaRel.Utilities;
-using SolvaRel.BimTreeCore;
 using SolvaRel.Revit.Extentions.BIDGUI.CommandManager;
 
 namespace SolvaRel.BimTree.Controllers

@@ -1,20 +1,23 @@
 using System;
 
-namespace SolvaRel.Revit.Extentions.Common.Controls.Modify2MenuCommands.OrientationForm
+namespace SolvaRel.Revit.Extentions.Common.Controls.Modify2MenuCommands
 {
-    /// <summary>
-    /// Names the resource key, and the text used when it has none, that caption a field.
-    /// </summary>
-    [AttributeUsage(AttributeTargets.Field)]
-    public class LocalizedAttribute : Attribute
+    public static partial class OrientationForm
     {
-        public LocalizedAttribute(string key, string defaultValue)
+        /// <summary>
+        /// Names the resource key, and the text used when it has none, that caption a field.
+        /// </summary>
+        [AttributeUsage(AttributeTargets.Field)]
+        public class LocalizedAttribute : Attribute
         {
-            Key = key;
-            DefaultValue = defaultValue;
-        }
+            public LocalizedAttribute(string key, string defaultValue)
+            {
+                Key = key;
+                DefaultValue = defaultValue;
+            }
 
-        public string Key { get; }
-        public string DefaultValue { get; }
+            public string Key { get; }
+            public string DefaultValue { get; }
+        }
     }
 }

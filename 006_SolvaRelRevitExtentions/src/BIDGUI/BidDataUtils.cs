@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Autodesk.Revit.DB;
+using SolvaRel.ElementExtentions;
+
+namespace SolvaRel.Revit.Extentions.BIDGUI.Utils
+{
+    public static class BidDataUtils
+    {
+        /// <summary>
+        /// The elements of the rows that hold a selected cell, each once, in row order.
+        /// </summary>
+        public static List<ElementInfoCS> GetGridViewRowsElementInfos(DataGridView dataGridView)
+        {
+            return dataGridView.SelectedCells.Cast<DataGridViewCell>().Select(c => c.OwningRow).Distinct()
+                .OrderBy(r => r.Index).Select(r => (ElementInfoCS)r.Tag).ToList();
+        }
+
+        public static List<Element> GetGridViewRowsElements(DataGridView dataGridView)
+        {
+            return GetGridViewRowsElementInfos(dataGridView).Select(i => i.Element).ToList();
+        }
+    }
+}

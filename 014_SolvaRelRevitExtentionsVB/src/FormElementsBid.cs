@@ -2,8 +2,11 @@ using System.Windows.Forms;
 
 namespace SolvaRel.Revit.Extentions.VB
 {
-    internal class FormElementsBid
+    internal class FormElementsBid : Form
     {
+        internal ListBox listBoxTypes;
+        internal Button buttonInsert;
+
         /// <summary>
         /// Members take implicit values from declaration order, starting at zero, so inserting or
         /// reordering entries renumbers every later code; add new codes at the end if values are
@@ -64,6 +67,12 @@ namespace SolvaRel.Revit.Extentions.VB
 
         public FormElementsBid()
         {
+            Width = 400;
+            Height = 400;
+            listBoxTypes = new ListBox { Name = "listBoxTypes", Dock = DockStyle.Fill };
+            buttonInsert = new Button { Name = "buttonInsert", Text = "Insert", Dock = DockStyle.Bottom };
+            Controls.Add(listBoxTypes);
+            Controls.Add(buttonInsert);
         }
     }
 }

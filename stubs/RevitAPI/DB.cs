@@ -288,6 +288,26 @@ namespace Autodesk.Revit.DB
         public static Line CreateBound(XYZ start, XYZ end) => new Line(start, end);
     }
 
+    public static class ElementTransformUtils
+    {
+        /// <summary>
+        /// Turns a family instance about a vertical axis through its own point.
+        /// </summary>
+        public static void RotateElement(Document document, ElementId elementId, Line axis, double angle)
+        {
+            var instance = (FamilyInstance)document.GetElement(elementId);
+            var location = (LocationPoint)instance.Location;
+            XYZ facing = instance.FacingOrientation, hand = instance.HandOrientation;
+            double rotation = location.Rotation;
+            document.Change(() => { instance.FacingOrientation = facing; instance.HandOrientation = hand; location.Rotation = rotation; });
+            instance.FacingOrientation = Rotate(facing, angle);
+            instance.HandOrientation = Rotate(hand, angle);
+            location.Rotation = rotation + angle;
+        }
+
+        private static XYZ Rotate(XYZ v, double angle) => new XYZ(v.X * Math.Cos(angle) - v.Y * Math.Sin(angle), v.X * Math.Sin(angle) + v.Y * Math.Cos(angle), v.Z);
+    }
+
     public class Transform
     {
         public static Transform Identity { get; } = new Transform();
@@ -310,6 +330,8 @@ namespace Autodesk.Revit.DB.Structure
 
 namespace Autodesk.Revit.Creation
 {
+    using System.Collections.Generic;
+    using System.Linq;
     using Autodesk.Revit.DB;
     using Autodesk.Revit.DB.Structure;
 
@@ -321,7 +343,12 @@ namespace Autodesk.Revit.Creation
         public FamilyInstance NewFamilyInstance(XYZ location, FamilySymbol symbol, Element host, StructuralType structuralType)
         {
             _document.ChangeByAdding();
-            return new FamilyInstance(symbol, location, host);
+            var instance = new FamilyInstance(symbol, location, host);
+            // Parameters are bound to a category, so the new instance carries those its category's elements have.
+            Element sibling = new FilteredElementCollector(_document).OfCategoryId(symbol.Category.Id).WhereElementIsNotElementType().FirstOrDefault(e => e != instance);
+            foreach (Parameter parameter in sibling?.Parameters ?? new List<Parameter>())
+                new Parameter(instance, parameter.Definition.Name, parameter.StorageType, parameter.StorageType == StorageType.ElementId ? ElementId.InvalidElementId : null, parameter.IsReadOnly);
+            return instance;
         }
     }
 }

@@ -8,6 +8,8 @@ using SolvaRel.Revit.Extentions.BIDGUI.Forms;
 using SolvaRel.Revit.Extentions.Common.Controls;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace SolvaRel.Tests
 {
     /// <summary>
@@ -15,17 +17,34 @@ namespace SolvaRel.Tests
     /// </summary>
     public static class Host
     {
-        public static T Open<T>(string command, out Document doc) where T : Form
+        public static T Open<T>(string command, out UIApplication app) where T : Form
         {
             foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
                 open.Dispose();
-            doc = RevitHost.Program.LoadModel(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample-model.json"));
+            app = new UIApplication(RevitHost.Program.LoadModel(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample-model.json")));
             string message = null;
-            Assert.Equal(Result.Succeeded, RevitHost.Program.CreateCommand(command).Execute(new ExternalCommandData(new UIApplication(doc)), ref message, new ElementSet()));
+            Assert.Equal(Result.Succeeded, RevitHost.Program.CreateCommand(command).Execute(new ExternalCommandData(app), ref message, new ElementSet()));
             return Application.OpenForms.OfType<T>().Single();
         }
 
-        public static MODIFY2_TEST OpenBrowser(out Document doc) => Open<MODIFY2_TEST>("BimTreeBrowser", out doc);
+        public static MODIFY2_TEST OpenBrowser(out UIApplication app) => Open<MODIFY2_TEST>("BimTreeBrowser", out app);
+
+        /// <summary>
+        /// Answers the next form that opens (a modal one too) once the message loop is idle.
+        /// </summary>
+        public static void AnswerNextForm(Func<Form, bool> which, Action<Form> answer)
+        {
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(which);
+                if (form == null)
+                    return;
+                Application.Idle -= idle;
+                answer(form);
+            };
+            Application.Idle += idle;
+        }
 
         public static DataGridView Grid(this MODIFY2_TEST form) => form.elementBrowser.bidBrowser.dataGridView;
 
@@ -59,7 +78,7 @@ namespace SolvaRel.Tests
         [Fact]
         public void CellEditWritesTheTextInATransactionAndReadOnlyKeepsItsValue()
         {
-            DataGridView grid = Host.OpenBrowser(out Document doc).Grid();
+            DataGridView grid = Host.OpenBrowser(out UIApplication app).Grid();
             grid["Mark", 1].Value = "D9";
             Assert.Equal("D9", grid.Row(1).LookupParameter("Mark").AsString());
             Assert.Throws<InvalidOperationException>(() => grid.Row(1).LookupParameter("Mark").Set("outside"));

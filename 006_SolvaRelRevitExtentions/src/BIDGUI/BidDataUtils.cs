@@ -13,7 +13,7 @@ namespace SolvaRel.Revit.Extentions.BIDGUI.Utils
         /// </summary>
         public static List<ElementInfoCS> GetGridViewRowsElementInfos(DataGridView dataGridView)
         {
-            return dataGridView.SelectedCells.Cast<DataGridViewCell>().Select(c => c.OwningRow).Distinct()
+            return SolvaRel.Utilities.DgvUtils.GetDataGridViewCells(dataGridView.SelectedCells).Select(c => c.OwningRow).Distinct()
                 .OrderBy(r => r.Index).Select(r => (ElementInfoCS)r.Tag).ToList();
         }
 

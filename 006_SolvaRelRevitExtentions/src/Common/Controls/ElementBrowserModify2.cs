@@ -36,7 +36,7 @@ namespace SolvaRel.Revit.Extentions.Common.Controls
 
         public List<DataGridViewColumn> GetSelectedColumns()
         {
-            return bidBrowser.dataGridView.SelectedCells.Cast<DataGridViewCell>().Select(c => c.OwningColumn).Distinct().ToList();
+            return SolvaRel.Utilities.DgvUtils.GetDataGridViewCells(bidBrowser.dataGridView.SelectedCells).Select(c => c.OwningColumn).Distinct().ToList();
         }
 
         public void AddToAllParametersIfNeeded(string name, List<Element> els)

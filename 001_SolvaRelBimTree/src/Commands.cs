@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using Autodesk.Revit.UI;
 using SolvaRel.BimTree.Controllers;
@@ -28,9 +29,10 @@ namespace SolvaRel.BimTree
     public class BidDataCommand : IExternalCommand
     {
         /// <summary>
-        /// The family files offered for insertion: the Library folder beside this assembly.
+        /// The family files offered for insertion: the Library folder beside this assembly (where it
+        /// was loaded from, not a shadow copy).
         /// </summary>
-        public static string LibraryLocation => Path.Combine(Path.GetDirectoryName(typeof(BidDataCommand).Assembly.Location), "Library");
+        public static string LibraryLocation => Path.Combine(Path.GetDirectoryName(new Uri(typeof(BidDataCommand).Assembly.CodeBase).LocalPath), "Library");
 
         public Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements)
         {

@@ -24,9 +24,15 @@ namespace RevitHost
                 Console.Error.WriteLine("usage: RevitHost <model.json> <command name from SolvaRel.BimTree.addin>");
                 return 2;
             }
+            IExternalCommand command = CreateCommand(args[1]);
+            if (command == null)
+            {
+                Console.Error.WriteLine($"no command named {args[1]} in SolvaRel.BimTree.addin");
+                return 2;
+            }
             var commandData = new ExternalCommandData(new UIApplication(LoadModel(args[0])));
             string message = null;
-            Result result = CreateCommand(args[1]).Execute(commandData, ref message, new ElementSet());
+            Result result = command.Execute(commandData, ref message, new ElementSet());
             if (result != Result.Succeeded)
             {
                 Console.Error.WriteLine(message ?? result.ToString());
@@ -40,7 +46,9 @@ namespace RevitHost
         {
             string folder = AppDomain.CurrentDomain.BaseDirectory;
             XElement addIn = XDocument.Load(Path.Combine(folder, "SolvaRel.BimTree.addin")).Root.Elements("AddIn")
-                .First(a => (string)a.Element("Name") == name);
+                .FirstOrDefault(a => (string)a.Element("Name") == name);
+            if (addIn == null)
+                return null;
             Assembly assembly = Assembly.LoadFrom(Path.Combine(folder, (string)addIn.Element("Assembly")));
             return (IExternalCommand)assembly.CreateInstance((string)addIn.Element("FullClassName"));
         }

@@ -53,6 +53,20 @@ namespace SolvaRel.Tests
         }
 
         [Fact]
+        public void FamilyFileFromTheLibraryIsLoadedAndInserted()
+        {
+            FormBidData form = Host.Open<FormBidData>("BimTreeBidData", out UIApplication app);
+            SelectDoorsMarkAndPanel(form.ucBidData.dataGridView);
+            form.ucBidData.dataGridView.ContextMenuStrip.Items["menuItemInsertElements"].PerformClick();
+            Form insertForm = Application.OpenForms["FormElementsBidInsert"];
+            ListBox types = (ListBox)insertForm.Controls["listBoxTypes"];
+            types.SelectedItem = types.Items.Cast<object>().Single(i => i.ToString() == "Chair.rfa");
+            ((Button)insertForm.Controls["buttonInsert"]).PerformClick();
+            var chairs = new FilteredElementCollector(app.ActiveUIDocument.Document).OfClass(typeof(FamilyInstance)).Cast<FamilyInstance>().Where(i => i.Symbol.FamilyName == "Chair");
+            Assert.Equal(2, chairs.Count());
+        }
+
+        [Fact]
         public void BrowserInsertsFromItsMenuItem()
         {
             DataGridView grid = Host.OpenBrowser(out UIApplication app).Grid();

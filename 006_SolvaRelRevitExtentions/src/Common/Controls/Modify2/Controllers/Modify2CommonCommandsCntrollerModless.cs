@@ -46,10 +46,9 @@ namespace SolvaRel.Revit.Extentions.Common.Controls.Modify2.Controllers
 
         protected bool IsElementsOfSingleCategory(List<Element> els, ref ElementId catId)
         {
-            List<Category> categories = els.Select(e => e.Category).Where(c => c != null).GroupBy(c => c.Id.Value).Select(g => g.First()).ToList();
-            if (els.Count == 0 || categories.Count != 1 || els.Any(e => e.Category == null))
+            if (els.Count == 0 || els.Any(e => e.Category == null) || els.Select(e => e.Category.Id.Value).Distinct().Count() != 1)
                 return false;
-            catId = categories[0].Id;
+            catId = els[0].Category.Id;
             return true;
         }
 

@@ -112,7 +112,7 @@ namespace Autodesk.Revit.DB
     public class LocationPoint : Location
     {
         public LocationPoint(XYZ point, double rotation = 0) { Point = point; Rotation = rotation; }
-        public XYZ Point { get; set; }
+        public XYZ Point { get; }
         public double Rotation { get; set; }
     }
 
@@ -128,7 +128,7 @@ namespace Autodesk.Revit.DB
 
         public ElementId Id { get; }
         public string UniqueId => "stand-in-" + Id;
-        public string Name { get; set; }
+        public string Name { get; }
         public Category Category { get; }
         public Document Document { get; }
         public List<Parameter> Parameters { get; } = new List<Parameter>();

@@ -21,5 +21,10 @@ namespace SolvaRel.Revit.Extentions.BIDGUI.Utils
         {
             return GetGridViewRowsElementInfos(dataGridView).Select(i => i.Element).ToList();
         }
+
+        public static List<DataGridViewColumn> GetSelectedColumns(DataGridView dataGridView)
+        {
+            return SolvaRel.Utilities.DgvUtils.GetDataGridViewCells(dataGridView.SelectedCells).Select(c => c.OwningColumn).Distinct().ToList();
+        }
     }
 }

@@ -34,10 +34,7 @@ namespace SolvaRel.Revit.Extentions.Common.Controls
                 .OfCategoryId(new ElementId(categoryId)).ToElements().ToList();
         }
 
-        public List<DataGridViewColumn> GetSelectedColumns()
-        {
-            return SolvaRel.Utilities.DgvUtils.GetDataGridViewCells(bidBrowser.dataGridView.SelectedCells).Select(c => c.OwningColumn).Distinct().ToList();
-        }
+        public List<DataGridViewColumn> GetSelectedColumns() => BidDataUtils.GetSelectedColumns(bidBrowser.dataGridView);
 
         public void AddToAllParametersIfNeeded(string name, List<Element> els)
         {

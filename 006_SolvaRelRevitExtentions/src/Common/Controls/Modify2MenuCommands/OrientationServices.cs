@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
+using SolvaRel.ElementUtils;
 
 namespace SolvaRel.Revit.Extentions.Common.Controls.Modify2MenuCommands
 {
@@ -47,8 +48,9 @@ namespace SolvaRel.Revit.Extentions.Common.Controls.Modify2MenuCommands
         public static bool CopyHostElementMarkGetDataFromDataGridREFACTORED(ref bool selectedColumnIsHostElementMarkColumn, ref Category cat, ref string parameterName, ref List<Element> selectedElements, ref System.Windows.Forms.DataGridView dataGridView, Document doc, StorageType storageType)
         {
             List<Element> elements = BIDGUI.Utils.BidDataUtils.GetGridViewRowsElements(dataGridView);
-            List<string> columns = SolvaRel.Utilities.DgvUtils.GetDataGridViewCells(dataGridView.SelectedCells).Select(c => c.OwningColumn.Name).Distinct().ToList();
-            if (elements.Count == 0 || elements.Any(e => e.Category == null) || elements.Select(e => e.Category.Id.Value).Distinct().Count() != 1)
+            List<string> columns = BIDGUI.Utils.BidDataUtils.GetSelectedColumns(dataGridView).Select(c => c.Name).ToList();
+            Category category = elements.GetSingleCategory();
+            if (category == null)
                 return Refuse("messageMultipleCategoriesSelected");
             if (columns.Count != 1)
                 return Refuse("messageSelectOneColumn");
@@ -57,7 +59,7 @@ namespace SolvaRel.Revit.Extentions.Common.Controls.Modify2MenuCommands
             if (!isHostElementMarkColumn && !elements.All(e => e.LookupParameter(name) is Parameter p && !p.IsReadOnly && p.StorageType == storageType))
                 return Refuse("messageParameterNotWritable");
             selectedColumnIsHostElementMarkColumn = isHostElementMarkColumn;
-            cat = elements[0].Category;
+            cat = category;
             parameterName = name;
             selectedElements = elements;
             return true;

@@ -29,7 +29,7 @@ namespace SolvaRel.Revit.Extentions.Common.Controls.Modify2MenuCommands
         public static void ReplaceNestedType(UIApplication uiApp, DataGridView dgv)
         {
             List<Element> els = BIDGUI.Utils.BidDataUtils.GetGridViewRowsElements(dgv);
-            List<string> columns = SolvaRel.Utilities.DgvUtils.GetDataGridViewCells(dgv.SelectedCells).Select(c => c.OwningColumn.Name).Distinct().ToList();
+            List<string> columns = BIDGUI.Utils.BidDataUtils.GetSelectedColumns(dgv).Select(c => c.Name).ToList();
             if (columns.Count != 1 || !IsAvailable(els, columns[0]))
                 return;
             Document doc = uiApp.ActiveUIDocument.Document;

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using SolvaRel.ElementExtentions;
+using SolvaRel.ElementUtils;
 using SolvaRel.Revit.Extentions.BIDGUI.UserControls;
 
 namespace SolvaRel.Revit.Extentions.Common.Controls.Modify2.Controllers
@@ -46,9 +47,10 @@ namespace SolvaRel.Revit.Extentions.Common.Controls.Modify2.Controllers
 
         protected bool IsElementsOfSingleCategory(List<Element> els, ref ElementId catId)
         {
-            if (els.Count == 0 || els.Any(e => e.Category == null) || els.Select(e => e.Category.Id.Value).Distinct().Count() != 1)
+            Category category = els.GetSingleCategory();
+            if (category == null)
                 return false;
-            catId = els[0].Category.Id;
+            catId = category.Id;
             return true;
         }
 

@@ -33,8 +33,8 @@ namespace SolvaRel.Revit.Extentions.Common.Controls.Modify2.Controllers
         public virtual void InitController(ref ElementBrowserModify2 elementBrowser)
         {
             _elementBrowser = elementBrowser;
-            menuItemCalculateOrientation = new ToolStripMenuItem(Ac.Mui.Localization.GetString("menuItemCalculateOrientation")) { Name = "menuItemCalculateOrientation" };
-            menuItemChangeType = new ToolStripMenuItem(Ac.Mui.Localization.GetString("menuItemChangeType")) { Name = "menuItemChangeType" };
+            menuItemCalculateOrientation = new ToolStripMenuItem { Name = "menuItemCalculateOrientation", Visible = false };
+            menuItemChangeType = new ToolStripMenuItem { Name = "menuItemChangeType", Visible = false };
             GridContextMenu.Items.Add(menuItemCalculateOrientation);
             GridContextMenu.Items.Add(menuItemChangeType);
             _elementBrowser.bidBrowser.dataGridView.CellValueChanged += DataGridView_CellValueChanged;

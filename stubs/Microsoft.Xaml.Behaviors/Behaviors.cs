@@ -55,7 +55,7 @@ namespace Microsoft.Xaml.Behaviors
         internal void Attach(DependencyObject element)
         {
             var eventInfo = element.GetType().GetEvent(EventName);
-            eventInfo.AddEventHandler(element, Delegate.CreateDelegate(eventInfo.EventHandlerType, this, nameof(OnEvent)));
+            eventInfo.AddEventHandler(element, Delegate.CreateDelegate(eventInfo.EventHandlerType, this, GetType().GetMethod(nameof(OnEvent), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)));
         }
 
         private void OnEvent(object sender, EventArgs e)

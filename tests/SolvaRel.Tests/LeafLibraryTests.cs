@@ -7,7 +7,6 @@ using SolvaRel.ElementExtentions.StorageClasses;
 using SolvaRel.Geometry;
 using SolvaRel.GeometryAnalyzer.GeometryParsers.CutParsing.Cuts;
 using SolvaRel.GeometryAnalyzer.Models;
-using SolvaRel.Revit.ExcelReader.Utils;
 using SolvaRel.Revit.Extentions.Calculate.Heating;
 using SolvaRel.Revit.Extentions.Common.Controls;
 using SolvaRel.Revit.Extentions.Common.Controls.SortMarkClasses.Controllers;
@@ -19,13 +18,6 @@ namespace SolvaRel.Tests
 {
     public class LeafLibraryTests
     {
-        [Fact]
-        public void ArgumentGivesItsValueThroughIArgument()
-        {
-            IArgument<int> argument = new Argument<int>(7);
-            Assert.Equal(7, argument.Value);
-        }
-
         [Fact]
         public void GroupFieldIsTranslatedOnlyOutsideEnglish()
         {

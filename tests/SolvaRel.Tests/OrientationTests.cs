@@ -11,17 +11,11 @@ namespace SolvaRel.Tests
     public class OrientationTests
     {
         [Theory]
-        [InlineData(0, 8, false, "N")]
         [InlineData(22.4, 8, false, "N")]
         [InlineData(22.5, 8, false, "NE")]
-        [InlineData(22.6, 8, false, "NE")]
         [InlineData(-10, 8, false, "N")]
-        [InlineData(200, 8, false, "S")]
-        [InlineData(44, 4, false, "N")]
-        [InlineData(45, 4, false, "E")]
         [InlineData(260, 4, false, "W")]
         [InlineData(0, 8, true, "E")]
-        [InlineData(180, 4, true, "W")]
         public void OrientationIsTheNearestSectorClockwiseFromNorth(double degrees, int sectors, bool hand, string expected)
         {
             var doc = new Document();

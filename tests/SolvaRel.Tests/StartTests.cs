@@ -60,6 +60,8 @@ namespace SolvaRel.Tests
             Assert.Equal(3, grid.Rows.Count);
             Assert.Equal(new[] { "Mark", "Orientation", "Panel", "Width", "Seats" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Name));
             Assert.Equal("glass", ((string)grid["Panel", 0].Value).ToLower());
+            Assert.Equal(new[] { "menuItemInsertElements", "menuItemSeparatorBIMtree", "menuItemCalculateOrientation", "menuItemCalculateOrientationConf", "menuItemChangeType", "menuItemReplaceNestedType" },
+                grid.ContextMenuStrip.Items.Cast<ToolStripItem>().Select(i => i.Name));
             grid.ContextMenuStrip.Show(grid, 0, 0);
             grid.ContextMenuStrip.Close();
             Assert.Equal(new[] { "menuItemInsertElements", "menuItemSeparatorBIMtree", "menuItemCalculateOrientationConf", "menuItemReplaceNestedType" },

@@ -35,7 +35,7 @@ namespace SolvaRel.Tests
         }
 
         [Fact]
-        public void PickedTypeIsSetOnEverySelectedRowAndCancelChangesNothing()
+        public void PickedTypeIsSetOnEverySelectedRowAndCancelOrAFailedSetChangesNothing()
         {
             DataGridView grid = Host.OpenBrowser(out _).Grid();
             ToolStripItem item = grid.ContextMenuStrip.Items["menuItemReplaceNestedType"];
@@ -47,6 +47,12 @@ namespace SolvaRel.Tests
             item.PerformClick();
             Assert.Equal(new[] { "Wood", "Wood" }, new[] { grid.Row(0), grid.Row(1) }.Select(e => e.Document.GetElement(e.LookupParameter("Panel").AsElementId()).Name));
             Assert.Equal("Wood", grid["Panel", 0].Value);
+
+            new Parameter(grid.Row(2), "Panel", StorageType.ElementId, grid.Row(1).LookupParameter("Panel").AsElementId(), true);
+            Select(grid, "Panel", 0, 2);
+            Host.AnswerNextForm(f => f.Name == "FormReplaceNestedType", f => Pick(f, "Glass"));
+            Assert.Throws<System.InvalidOperationException>(() => item.PerformClick());
+            Assert.Equal("Wood", grid.Row(0).Document.GetElement(grid.Row(0).LookupParameter("Panel").AsElementId()).Name);
         }
 
         [Fact]

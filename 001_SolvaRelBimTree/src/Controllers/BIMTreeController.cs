@@ -190,8 +190,8 @@ namespace SolvaRel.BimTree.Controllers
                     if (!isTransactionInProgress) this.StartTransactionForModeless(Ac.Mui.Localization.GetString("menuItemCalculateOrientationConf"));
 
 
-                    // Any exception in the loop or the refresh is swallowed. The finally block
-                    // still commits whatever was written before the exception.
+                    // An exception in the loop or the refresh rolls back every value written and
+                    // is shown to the user; the finally block then has nothing left to commit.
                     foreach (Element e1 in selectedElements)
                     {
                         OrientationServices.CalculateElementOrientation(e1, c, parameterName);
@@ -204,8 +204,10 @@ namespace SolvaRel.BimTree.Controllers
                     this._elementBrowser.AddToSelectedParameters(parameterName);
                     this._elementBrowser.RefreshDataLIGHT(parameterName);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    this.CommitModelessTransaction(true);
+                    System.Windows.Forms.MessageBox.Show(ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 finally
                 {
@@ -233,7 +235,15 @@ namespace SolvaRel.BimTree.Controllers
         {
             // The transaction is named after the orientation item's Name, not a localized title.
             this.StartTransactionForModeless(this.menuItemCalculateOrientationConf.Name);
-            SolvaRel.Revit.Extentions.Common.Controls.Modify2MenuCommands.ReplaceNestedTypeCommand.ReplaceNestedType(this._elementBrowser.uiApp, this._elementBrowser.bidBrowser.DataGridView);
+            try
+            {
+                SolvaRel.Revit.Extentions.Common.Controls.Modify2MenuCommands.ReplaceNestedTypeCommand.ReplaceNestedType(this._elementBrowser.uiApp, this._elementBrowser.bidBrowser.DataGridView);
+            }
+            catch
+            {
+                this.CommitModelessTransaction(true);
+                throw;
+            }
             this.CommitModelessTransaction();
         }
 

@@ -19,8 +19,7 @@ namespace SolvaRel.SmartBrowser.Mui {
             // NoInlining keeps this call inside this method, so GetExecutingAssembly resolves to
             // this assembly even for callers in other assemblies; inlined into such a caller,
             // strings could be looked up against the caller's assembly.
-            var value = Ac.Mui.Localization.GetString(Assembly.GetExecutingAssembly(), mlCode, defaultValue);
-            return value;
+            return Ac.Mui.Localization.GetString(Assembly.GetExecutingAssembly(), mlCode, defaultValue);
         }
         /// <summary>
         /// Sets localized text for controls within the specified control container.

@@ -267,8 +267,7 @@ namespace SolvaRel.BimTree.Controllers
                 
                 List<string> selectColumnsNames = 
                     DgvUtils.GetDataGridViewCells(_elementBrowser.bidBrowser.dataGridView.SelectedCells)
-                    .Select(item => new { DataGridViewCell = item, ColumnName = item.OwningColumn.Name })
-                    .Select(item => item.ColumnName)
+                    .Select(item => item.OwningColumn.Name)
                     .Distinct()
                     .ToList();
                 

@@ -85,7 +85,7 @@ namespace SolvaRel.BimTree.Controllers
 
                         // Each column name is taken once, however many cells in that column are
                         // selected.
-                        List<string> selectColumnsNames = (from item in SolvaRel.Utilities.DgvUtils.GetDataGridViewCells(base.BidData.dataGridView.SelectedCells) select new { DataGridViewCell = item, ColumnName = item.OwningColumn.Name } into item select item.ColumnName).Distinct().ToList();
+                        List<string> selectColumnsNames = (from item in SolvaRel.Utilities.DgvUtils.GetDataGridViewCells(base.BidData.dataGridView.SelectedCells) select item.OwningColumn.Name).Distinct().ToList();
 
                         // Only selected columns that match a selected parameter by exact,
                         // case-sensitive name are kept, in selection order. Columns without a

@@ -20,14 +20,14 @@ namespace SolvaRel.BimTreeCore.UI.ParametersSelection
 
         private void MainView_Loaded(object sender, RoutedEventArgs e)
         {
-            ((ViewModelBase)(object)this.DataContext).ViewLoaded();
+            ((ViewModelBase)this.DataContext).ViewLoaded();
             // Unhooked so ViewLoaded runs only once, even if Loaded fires again.
             this.Loaded -= MainView_Loaded;
         }
 
         private void ViewClosing(object sender, CancelEventArgs e)
         {
-            ViewModelBase viewModelBase = (ViewModelBase)(object)this.DataContext;
+            ViewModelBase viewModelBase = (ViewModelBase)this.DataContext;
             if (!viewModelBase.CanClose(null))
             {
                 // The window stays open for as long as the view model refuses to close.
@@ -44,8 +44,8 @@ namespace SolvaRel.BimTreeCore.UI.ParametersSelection
 
         public void CloseView(bool b)
         {
-            this.DialogResult = new bool?(b);
-            (((ViewModelBase)(object)this.DataContext)).Close -= CloseView;
+            this.DialogResult = b;
+            ((ViewModelBase)this.DataContext).Close -= CloseView;
             this.Close();
         }
     }

@@ -16,12 +16,12 @@ namespace SolvaRel.CommonControls.HelperClasses
                 // Download failures throw from here, outside the try, so they reach the caller.
                 var bytearray = wc.DownloadData(url);
                 // The body is decoded as UTF-8 whatever charset the server reports.
-                var lltable = Encoding.UTF8.GetString(bytearray);
+                var json = Encoding.UTF8.GetString(bytearray);
 
                 try
                 {
 
-                    return JsonConvert.DeserializeObject<T>(lltable);
+                    return JsonConvert.DeserializeObject<T>(json);
                 }
                 catch (Exception)
                 {

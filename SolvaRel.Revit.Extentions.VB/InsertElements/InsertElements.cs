@@ -49,9 +49,9 @@ namespace SolvaRel.Revit.Extentions.VB.InsertElements
             Document doc = _uiApp.ActiveUIDocument.Document;
             FormElementsBid form = new FormElementsBid { Name = "FormElementsBidInsert", Text = _title };
             form.listBoxTypes.Items.AddRange(new FilteredElementCollector(doc).OfClass(typeof(FamilySymbol)).Cast<FamilySymbol>()
-                .Select(s => (object)new TypeItem(s.FamilyName + ": " + s.Name, s)).ToArray());
+                .Select(s => new TypeItem(s.FamilyName + ": " + s.Name, s)).ToArray());
             if (Directory.Exists(_libraryLocation))
-                form.listBoxTypes.Items.AddRange(Directory.GetFiles(_libraryLocation, "*.rfa").Select(f => (object)new TypeItem(Path.GetFileName(f), f)).ToArray());
+                form.listBoxTypes.Items.AddRange(Directory.GetFiles(_libraryLocation, "*.rfa").Select(f => new TypeItem(Path.GetFileName(f), f)).ToArray());
             form.buttonInsert.Click += (sender, e) =>
             {
                 if (!(form.listBoxTypes.SelectedItem is TypeItem item))

@@ -34,7 +34,7 @@ namespace SolvaRel.BimTreeCore.UI.QuickHide.Views
         {
             // DataContext is null when Loaded fires before SetModel; the handler is still removed,
             // so ViewLoaded then only comes from SetModel.
-            if ((QuickHideRepresenterModel)DataContext != null)
+            if (DataContext != null)
                 ((QuickHideRepresenterModel)DataContext).ViewLoaded();
             this.Loaded -= MainView_Loaded;
         }
@@ -67,8 +67,7 @@ namespace SolvaRel.BimTreeCore.UI.QuickHide.Views
             data.FrameworkElement.Width = 500;
             data.InitialState.DockPosition = DockPosition.Bottom;
             // Left, top, right, bottom: floats at (100,100), 600 wide and 420 high.
-            var data1 = new Rectangle(100, 100, 200 + 500, 200 + 320);
-            data.InitialState.SetFloatingRectangle(data1);
+            data.InitialState.SetFloatingRectangle(new Rectangle(100, 100, 200 + 500, 200 + 320));
 
             // This makes it so that the view is hidden by default. The user would have to go to the View tab and then make it visible, and it will then stay visible in that viewport.
             data.VisibleByDefault = false;

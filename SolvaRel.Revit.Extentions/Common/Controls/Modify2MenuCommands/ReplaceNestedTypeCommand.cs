@@ -39,7 +39,7 @@ namespace SolvaRel.Revit.Extentions.Common.Controls.Modify2MenuCommands
             using (Form form = new Form { Name = "FormReplaceNestedType", Text = GetToolStripItem().Text, Width = 350, Height = 350 })
             {
                 ListBox list = new ListBox { Name = "listBoxTypes", Dock = DockStyle.Fill };
-                list.Items.AddRange(candidates.Select(s => (object)(s.FamilyName + ": " + s.Name)).ToArray());
+                list.Items.AddRange(candidates.Select(s => s.FamilyName + ": " + s.Name).ToArray());
                 Button ok = new Button { Name = "buttonOk", Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
                 Button cancel = new Button { Name = "buttonCancel", Text = "Cancel", DialogResult = DialogResult.Cancel, Dock = DockStyle.Bottom };
                 form.Controls.AddRange(new Control[] { list, ok, cancel });
